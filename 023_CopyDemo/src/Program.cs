@@ -1,0 +1,21 @@
+using System;
+using System.IO;
+
+namespace CopyDemo
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            Console.Write("Enter source address : ");
+            string sourcedir = Console.ReadLine();
+
+            Console.Write("Enter destination address : ");
+            string destidir = Console.ReadLine();
+
+            // Throws if the destination already exists, because this overload never overwrites;
+            // nothing catches it.
+            File.Copy(sourcedir, destidir);
+        }
+    }
+}
