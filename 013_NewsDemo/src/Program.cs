@@ -10,7 +10,7 @@ namespace NewsDemo
         static void Main(string[] args)
         {
             //create a request    
-            WebRequest request = WebRequest.Create("https://en.isna.ir/rss");
+            WebRequest request = WebRequest.Create(Environment.GetEnvironmentVariable("NEWS_FEED_URL") ?? "https://en.isna.ir/rss");
 
             //get response stream    
             WebResponse response = request.GetResponse();
