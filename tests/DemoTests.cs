@@ -63,6 +63,7 @@ namespace Tests
         [Theory]
         [InlineData("6", "110")]
         [InlineData("0", "0")]
+        [InlineData("-6", "-110")]
         public void DecToBinConverts(string number, string binary)
         {
             using Demo demo = new Demo("DecToBinDemo");
@@ -80,13 +81,16 @@ namespace Tests
             Assert.InRange(int.Parse(match.Groups[1].Value), 5, 7);
         }
 
+        // The list ends at "exit" or at the end of input.
         [Theory]
-        [InlineData("ResizeDemo")]
-        [InlineData("StringSortDemo")]
-        public void NamesPrintSortedUntilExit(string name)
+        [InlineData("ResizeDemo", "exit\n")]
+        [InlineData("StringSortDemo", "exit\n")]
+        [InlineData("ResizeDemo", "")]
+        [InlineData("StringSortDemo", "")]
+        public void NamesPrintSortedUntilExit(string name, string end)
         {
             using Demo demo = new Demo(name);
-            demo.Start("bob\nalice\nexit\n");
+            demo.Start("bob\nalice\n" + end);
             Assert.Equal("Enter new name : bob\nEnter new name : alice\nbob\nEnter new name : ", demo.Finish());
             Assert.Equal(0, demo.ExitCode);
         }

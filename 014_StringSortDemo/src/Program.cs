@@ -11,9 +11,9 @@ namespace StringSortDemo
             {
                 Console.Write("Enter new name : ");
                 String name = Console.ReadLine();
-                // Only the exact, case-sensitive text "exit" ends the loop, so "Exit" is stored as
-                // a name.
-                if (name == "exit")
+                // ReadLine returns null at end of input, which ends the loop too; otherwise only
+                // the exact, case-sensitive text "exit" does, so "Exit" is stored as a name.
+                if (name == null || name == "exit")
                 {
                     return;
                 }
