@@ -8,14 +8,14 @@ namespace CopyDemo
         static void Main(string[] args)
         {
             Console.Write("Enter source address : ");
-            string sourcedir = Console.ReadLine();
+            string sourceFile = Console.ReadLine();
 
             Console.Write("Enter destination address : ");
-            string destidir = Console.ReadLine();
+            string destinationFile = Console.ReadLine();
 
             // Throws if the destination already exists, because this overload never overwrites;
             // nothing catches it.
-            File.Copy(sourcedir, destidir);
+            File.Copy(sourceFile, destinationFile);
         }
     }
 }
